@@ -133,6 +133,7 @@ public class Loadsaving : MonoBehaviour
         saves.colors[97] = (PlayerPrefs.GetInt("colors[97]") == 0 ? false : true);
         saves.colors[98] = (PlayerPrefs.GetInt("colors[98]") == 0 ? false : true);
         saves.colors[99] = (PlayerPrefs.GetInt("colors[99]") == 0 ? false : true);
+        saves.colors[100] = (PlayerPrefs.GetInt("colors[100]") == 0 ? false : true);
         saves.colors[101] = (PlayerPrefs.GetInt("colors[101]") == 0 ? false : true);
         saves.colors[102] = (PlayerPrefs.GetInt("colors[102]") == 0 ? false : true);
         saves.colors[103] = (PlayerPrefs.GetInt("colors[103]") == 0 ? false : true);

@@ -474,6 +474,11 @@ public class PlayerPrefsSaves : MonoBehaviour
         if (colors[114] == true)
         {
             Area1Colors[114].SetActive(true);
+        }
+        if (colors[115] == true)
+        {
+            Area1Colors[115].SetActive(true);
+        }
             if (colors[0] == false)
             {
                 Area1Colors[0].SetActive(false);
@@ -939,7 +944,6 @@ public class PlayerPrefsSaves : MonoBehaviour
             {
                 Area1Colors[115].SetActive(false);
             }
-        }
     }
 
     public void savecolor(int colornumber)
