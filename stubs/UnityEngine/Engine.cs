@@ -268,11 +268,13 @@ namespace UnityEngine
             foreach (var go in objects.ToList()) go.SendMessage("OnApplicationQuit", SendMessageOptions.DontRequireReceiver);
         }
 
+        public static IEnumerable<GameObject> SceneObjects => objects.Where(g => !g.isAsset);
+
         // A scene object (active or not) by name, or by a path from it such as "ScrollContent/Player (1)".
         public static GameObject Lookup(string path)
         {
             var parts = path.Split(new[] { '/' }, 2);
-            var root = objects.FirstOrDefault(g => g.name == parts[0] && !g.isAsset);
+            var root = SceneObjects.FirstOrDefault(g => g.name == parts[0]);
             return parts.Length == 1 || root == null ? root : root.transform.Find(parts[1])?.gameObject;
         }
     }
