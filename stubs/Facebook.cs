@@ -69,8 +69,6 @@ namespace Facebook.Unity
 
         // Host side: the account the sign-in dialog signs in; null means the user cancels it.
         public static string SignInAs;
-        // Host side: set once ActivateApp has been called.
-        public static bool AppActivated { get; private set; }
 
         // Host side: registers (or replaces) an account; friendships go both ways.
         public static void AddAccount(string id, string name, string firstName, params string[] friendIds)
@@ -99,7 +97,6 @@ namespace Facebook.Unity
             friends.Clear();
             SignInAs = null;
             IsInitialized = false;
-            AppActivated = false;
             AccessToken.CurrentAccessToken = null;
         }
 
@@ -114,7 +111,6 @@ namespace Facebook.Unity
 
         public static void ActivateApp()
         {
-            AppActivated = true;
             Debug.Log("Facebook: app activated");
         }
 

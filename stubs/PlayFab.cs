@@ -91,8 +91,6 @@ namespace PlayFab
             Send(() =>
             {
                 if (signedIn == null) return Fail(null, "Must be logged in to call this method");
-                if (string.IsNullOrEmpty(request.DisplayName)) return Fail("DisplayName", "The display name is empty");
-                if (players.Values.Any(p => p != signedIn && p.DisplayName == request.DisplayName)) return Fail("DisplayName", "The display name is not available");
                 signedIn.DisplayName = request.DisplayName;
                 return new UpdateUserTitleDisplayNameResult();
             }, resultCallback, errorCallback);
@@ -103,8 +101,6 @@ namespace PlayFab
             Send(() =>
             {
                 if (signedIn == null) return Fail(null, "Must be logged in to call this method");
-                if (request.Statistics == null || request.Statistics.Count == 0) return Fail("Statistics", "No statistics to update");
-                if (request.Statistics.Any(s => string.IsNullOrEmpty(s.StatisticName))) return Fail("Statistics", "A statistic has no name");
                 foreach (StatisticUpdate update in request.Statistics) signedIn.Statistics[update.StatisticName] = update.Value;
                 return new UpdatePlayerStatisticsResult();
             }, resultCallback, errorCallback);
@@ -115,7 +111,6 @@ namespace PlayFab
             Send(() =>
             {
                 if (signedIn == null) return Fail(null, "Must be logged in to call this method");
-                if (string.IsNullOrEmpty(request.StatisticName)) return Fail("StatisticName", "The statistic name is empty");
                 IEnumerable<Player> friends = request.IncludeFacebookFriends
                     ? FB.FriendsOf(signedIn.FacebookId).Select(id => Find(id, false)).Where(p => p != null)
                     : Enumerable.Empty<Player>();

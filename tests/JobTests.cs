@@ -144,7 +144,7 @@ public class JobTests : GameTest
         Do("wait 0.04");
         Assert.Equal((1280, 720, true, 60), (Screen.width, Screen.height, Screen.fullScreen, Screen.refreshRate));
         Assert.True(FB.IsInitialized);
-        Assert.True(FB.AppActivated);
+        Assert.Equal(2, Engine.log.Count(line => line == "Facebook: app activated"));
     }
 
     [Fact]
