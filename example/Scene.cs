@@ -295,7 +295,7 @@ public static class Scene
         facebook.gameTitleId = "5E1A7";
         facebook.nameLeaderboard = "HighScore";
         facebook.linkGame = "https://example.com/game";
-        facebook.gameTitle = "Hotel of Heroes";
+        facebook.gameTitle = "The game";
         facebook.message = "Come and play with me!";
         facebook.gamePicture = "https://example.com/game.png";
         facebook.url = "https://example.com/invite";

@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         internal static double now;
         public static float deltaTime { get; internal set; }
-        public static float time => (float)now;
     }
 
     public enum KeyCode { None = 0, Alpha1 = 49, Alpha2 = 50, Alpha3 = 51, Alpha4 = 52, E = 101 }
