@@ -24,6 +24,7 @@ public abstract class GameTest : IDisposable
     protected void Restart()
     {
         FacebookAndPlayFabInfo.isLoggedOnPlayFab = false;
+        FacebookAndPlayFabInfo.leaderboardLoaded = false;
         foreach (var name in new[] { "m_StoreController", "m_StoreExtensionProvider" })
             typeof(Purchaser).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Scene.Build(data);
