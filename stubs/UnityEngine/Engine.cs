@@ -96,11 +96,7 @@ namespace UnityEngine
                     behaviour.started = true;
                     Call(behaviour, "Start", null);
                 }
-            foreach (var (a, b) in touching.ToList())
-            {
-                a.SendMessage("OnTriggerStay", b.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
-                b.SendMessage("OnTriggerStay", a.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
-            }
+            foreach (var (a, b) in touching.ToList()) Touch(a, b, "OnTriggerStay");
             pointed?.SendMessage("OnMouseOver", SendMessageOptions.DontRequireReceiver);
             foreach (var behaviour in live)
                 if (behaviour.enabled && behaviour.gameObject.activeInHierarchy) Call(behaviour, "Update", null);
@@ -252,15 +248,20 @@ namespace UnityEngine
         public static void TriggerEnter(GameObject trigger, GameObject other)
         {
             touching.Add((trigger, other));
-            trigger.SendMessage("OnTriggerEnter", other.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
-            other.SendMessage("OnTriggerEnter", trigger.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
+            Touch(trigger, other, "OnTriggerEnter");
         }
 
         public static void TriggerExit(GameObject trigger, GameObject other)
         {
             touching.Remove((trigger, other));
-            trigger.SendMessage("OnTriggerExit", other.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
-            other.SendMessage("OnTriggerExit", trigger.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
+            Touch(trigger, other, "OnTriggerExit");
+        }
+
+        // A trigger message goes to both objects, each given the other's collider.
+        static void Touch(GameObject a, GameObject b, string message)
+        {
+            a.SendMessage(message, b.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
+            b.SendMessage(message, a.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
         }
 
         public static void Quit()
