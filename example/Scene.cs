@@ -46,7 +46,7 @@ public static class Scene
 
         // Coins, score and the player.
         var sumScore = Make("SumScoreManager");
-        sumScore.AddComponent<SumScoreManager>();
+        sumScore.AddComponent<SumScoreManager>().LC = 40;
         var lootCoins = Make("LootCoins");
         var coins = lootCoins.AddComponent<LootCoins>();
         coins.LootCoinsText = Label("CoinsText");

@@ -15,8 +15,6 @@ public class LootCoins : MonoBehaviour
         {
         // GetInt returns 0 when the key is absent, so the first run starts with zero coins.
         FINALLoot_Coins = PlayerPrefs.GetInt("FINALLoot_Coins");
-        // Loot_Coins is set only here, so giveLC and payLC always compute from the balance loaded
-        // at start.
         Loot_Coins = FINALLoot_Coins;
         LootCoinsText.text = FINALLoot_Coins + "";
         LootCoinsText2.text = FINALLoot_Coins + "";
@@ -39,7 +37,7 @@ public class LootCoins : MonoBehaviour
     public void giveLC()
         {
         SumScoreManager sum = sumScore.GetComponent<SumScoreManager>();
-        FINALLoot_Coins = Loot_Coins + sum.LC;
+        FINALLoot_Coins = FINALLoot_Coins + sum.LC;
         SumScore.SaveHighScore();
         PlayerPrefs.SetInt("FINALLoot_Coins", FINALLoot_Coins);
             PlayerPrefs.Save();
@@ -50,9 +48,9 @@ public class LootCoins : MonoBehaviour
     public void payLC(int price)
         {
             // With a balance of 50, a price of 20 stores 30. A price of 60 changes nothing.
-            if ((Loot_Coins - price) >= 0)
+            if ((FINALLoot_Coins - price) >= 0)
             {
-                FINALLoot_Coins = Loot_Coins - price;
+                FINALLoot_Coins = FINALLoot_Coins - price;
                 PlayerPrefs.SetInt("FINALLoot_Coins", FINALLoot_Coins);
                 PlayerPrefs.Save();
 
@@ -61,8 +59,7 @@ public class LootCoins : MonoBehaviour
 
     public void freelc(int price)
         {
-            // This replaces the balance with the argument instead of adding to it.
-            FINALLoot_Coins =(price);
+            FINALLoot_Coins = FINALLoot_Coins + (price);
             PlayerPrefs.SetInt("FINALLoot_Coins", FINALLoot_Coins);
             PlayerPrefs.Save();
         }

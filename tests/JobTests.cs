@@ -296,18 +296,16 @@ public class JobTests : GameTest
         StartWithCoins(250);
         Assert.Equal(("250", "250"), (Label("CoinsText"), Label("CoinsText2")));
         var coins = Get<LootCoins>("LootCoins");
-        Get<SumScoreManager>("SumScoreManager").LC = 40;
         SumScore.Score = 300;
-        Do("send LootCoins giveLC", "send LootCoins updateCoinsText");
-        Assert.Equal(290, coins.FINALLoot_Coins);
-        Assert.Equal(("290", "290"), (Label("CoinsText"), Label("CoinsText2")));
+        Do("send LootCoins payLC 400", "send LootCoins payLC 100", "send LootCoins payLC 30", "send LootCoins updateCoinsText");
+        Assert.Equal(("120", "120"), (Label("CoinsText"), Label("CoinsText2")));
+        Do("send Lootbox openlootbox 100", "send LootCoins giveLC");
+        Assert.Equal(60, coins.FINALLoot_Coins);
         Assert.Equal(300, PlayerPrefs.GetInt("HighScore"));
-        Do("send LootCoins payLC 100");
-        Assert.Equal(150, coins.FINALLoot_Coins);
         Do("send LootCoins freelc 70");
         Restart();
         Do("wait 0.02");
-        Assert.Equal(("70", "70"), (Label("CoinsText"), Label("CoinsText2")));
+        Assert.Equal(("130", "130"), (Label("CoinsText"), Label("CoinsText2")));
         Assert.Equal(300, PlayerPrefs.GetInt("HighScore"));
     }
 
