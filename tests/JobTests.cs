@@ -174,12 +174,14 @@ public class JobTests : GameTest
     [Fact]
     public void J16_FlareFacesCameraWhileVisible()
     {
-        Do("send Flare OnBecameVisible", "wait 0.02");
+        Do("wait 0.04");
         var flare = Find("Flare").transform;
-        Facing(flare, Find("Main Camera").transform.position);
+        var camera = Find("Main Camera").transform;
+        Facing(flare, camera.position);
+        camera.position = new Vector3(5, 2, 10);
+        Do("wait 0.02");
         var before = flare.rotation;
-        Do("send Flare OnBecameInvisible");
-        Find("Main Camera").transform.position = new Vector3(20, 0, 0);
+        camera.position = new Vector3(20, 0, 20);
         Do("wait 0.02");
         Assert.Equal(before, flare.rotation);
     }

@@ -21,6 +21,7 @@ namespace UnityEngine
         static readonly List<Repeat> repeats = new List<Repeat>();
         static readonly List<Action> nextFrame = new List<Action>();
         static readonly List<(GameObject, GameObject)> touching = new List<(GameObject, GameObject)>();
+        static readonly HashSet<Renderer> seen = new HashSet<Renderer>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static GameObject pointed;
         static int frame;
@@ -41,7 +42,7 @@ namespace UnityEngine
         // Back to an empty engine: no scene, time 0, no input, preferences to be read again.
         public static void Reset()
         {
-            objects.Clear(); routines.Clear(); repeats.Clear(); nextFrame.Clear(); touching.Clear(); log.Clear();
+            objects.Clear(); routines.Clear(); repeats.Clear(); nextFrame.Clear(); touching.Clear(); seen.Clear(); log.Clear();
             Input.keysDown.Clear(); Input.keysNext.Clear(); Input.buttonsDown.Clear(); Input.buttonsNext.Clear(); Input.axes.Clear();
             pointed = null; frame = 0; started = false; Time.now = 0; Time.deltaTime = 0;
             Random.generator = new System.Random(0);
@@ -111,6 +112,18 @@ namespace UnityEngine
             {
                 if (routine.owner != null && !routine.owner.gameObject.activeInHierarchy) routines.Remove(routine);
                 else if (routine.frame < frame && routine.wakeAt <= Time.now + 1e-4) Advance(routine);
+            }
+
+            // Nothing is drawn: a renderer is seen while its object is active and lies in front of an
+            // enabled camera on an active object. Each change sends OnBecameVisible or OnBecameInvisible.
+            var cameras = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Camera>()).Where(c => c.enabled).ToList();
+            foreach (var renderer in objects.SelectMany(g => g.components.OfType<Renderer>()).ToList())
+            {
+                var position = renderer.transform.position;
+                bool inView = renderer.gameObject.activeInHierarchy &&
+                    cameras.Any(c => Vector3.Dot(position - c.transform.position, c.transform.forward) > 0);
+                if (inView ? seen.Add(renderer) : seen.Remove(renderer))
+                    renderer.gameObject.SendMessage(inView ? "OnBecameVisible" : "OnBecameInvisible", SendMessageOptions.DontRequireReceiver);
             }
         }
 
