@@ -42,7 +42,7 @@ public static class Scene
     {
         Engine.Reset();
         Directory.CreateDirectory(dataFolder);
-        Application.dataPath = Path.GetFullPath(dataFolder);
+        Application.persistentDataPath = Path.GetFullPath(dataFolder);
 
         // Coins, score and the player.
         var sumScore = Make("SumScoreManager");

@@ -25,6 +25,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
     private bool IsLoggedIn;
     private string ProfileName;
     private Image ProfilePic;
+    private bool loginOnInit;
     public GameObject Lootcoins;
     public int rewarded;
     public GameObject rewardlogo;
@@ -87,7 +88,11 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
         // Facebook prompt and refreshes the UI, score and leaderboard directly.
         if (!FacebookAndPlayFabInfo.isLoggedOnPlayFab)
         {
-            FB.LogInWithReadPermissions(permissions, LoginFacebookCallBack);
+            // Init is asynchronous; until it has finished, InitCallback asks for the login.
+            if (FB.IsInitialized)
+                FB.LogInWithReadPermissions(permissions, LoginFacebookCallBack);
+            else
+                loginOnInit = true;
             DialogLoggedIn.SetActive(false);
             DialogLoggedOut.SetActive(true);
             Leaderboard.SetActive(false);
@@ -109,6 +114,11 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
         if (FB.IsInitialized)
         {
             FB.ActivateApp();
+            if (loginOnInit)
+            {
+                loginOnInit = false;
+                FB.LogInWithReadPermissions(permissions, LoginFacebookCallBack);
+            }
         }
 
     }
@@ -116,6 +126,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
     public void LogoutFB()
     {
         FB.LogOut();
+        FacebookAndPlayFabInfo.isLoggedOnPlayFab = false;
         ClearLeadboard();
         DialogLoggedIn.SetActive(false);
         DialogLoggedOut.SetActive(true);
@@ -190,6 +201,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
             {
                 // The rect assumes the 100x100 size asked for in the query.
                 MyPicAvatar.sprite = Sprite.Create(picResult.Texture, new Rect(0, 0, 100, 100), new Vector2());
+                ProfilePic = MyPicAvatar;
             }
             else
             {
@@ -375,8 +387,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
                 Statistics = sts
             };
 
-            // No callbacks are passed, so success or failure is not reported here.
-            PlayFabClientAPI.UpdatePlayerStatistics(ups, null, null);
+            PlayFabClientAPI.UpdatePlayerStatistics(ups, UpdatePlayerStatisticsSucessCallback, PlayFabErrorCallBack);
         }
         else
         {

@@ -11,6 +11,7 @@ public class PlayerPrefsSaves : MonoBehaviour
     public GameObject Rewardlogo;
     public GameObject Lootcoins;
     public GameObject playerprefsobject;
+    Coroutine rewardRoutine;
 
     void Update()
     {
@@ -954,7 +955,11 @@ public class PlayerPrefsSaves : MonoBehaviour
         }
         else
         {
-            StartCoroutine(TemporarilyDeactivate(3.0f));
+            if (rewardRoutine != null)
+            {
+                StopCoroutine(rewardRoutine);
+            }
+            rewardRoutine = StartCoroutine(TemporarilyDeactivate(3.0f));
             LootCoins savecoinscript = Lootcoins.GetComponent<LootCoins>();
             savecoinscript.FINALLoot_Coins = savecoinscript.FINALLoot_Coins + 50;
             PlayerPrefs.SetInt("FINALLoot_Coins", savecoinscript.FINALLoot_Coins);

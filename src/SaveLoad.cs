@@ -8,7 +8,7 @@ public class SaveLoad : MonoBehaviour
 
     void Start()
     {
-        FilePath = Path.Combine(Application.dataPath, "save.txt");
+        FilePath = Path.Combine(Application.persistentDataPath, "save.txt");
         Save();
     }
     void Update()

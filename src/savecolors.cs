@@ -132,6 +132,7 @@ public class savecolors : MonoBehaviour
             prefs.colors[113] = PlayerPrefs.GetInt("colors[113]") != 0;
             prefs.colors[114] = PlayerPrefs.GetInt("colors[114]") != 0;
             prefs.colors[115] = PlayerPrefs.GetInt("colors[115]") != 0;
+            prefs.colors[116] = PlayerPrefs.GetInt("colors[116]") != 0;
         }
 
 

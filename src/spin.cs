@@ -12,7 +12,7 @@ public class Spin : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Turns 45 degrees per second about the local x axis.
-        transform.Rotate(Vector3.right * Time.deltaTime * 45.0f);
+        // Turns speed degrees per second about the local x axis.
+        transform.Rotate(Vector3.right * Time.deltaTime * speed);
     }
 }

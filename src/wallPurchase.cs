@@ -5,20 +5,35 @@ public class wallPurchase : MonoBehaviour
     public int gunPrices;
     public GameObject guns;
     purchaseItem item = new purchaseItem();
+    Collider buyer;
 
     private void Awake()
     {
         item.New(gunPrices, guns);
     }
 
+    // Keys are polled in Update, each frame; the trigger only marks the player inside.
+    private void Update()
+    {
+        if (buyer != null && Input.GetKeyDown("e"))
+        {
+            buyer.SendMessage("PurchaseGun", item, SendMessageOptions.RequireReceiver);
+        }
+    }
+
     private void OnTriggerStay(Collider other)
     {
         if (other.gameObject.tag == "Player")
         {
-            if (Input.GetKeyDown("e"))
-            {
-                other.SendMessage("PurchaseGun", item, SendMessageOptions.RequireReceiver);
-            }
+            buyer = other;
+        }
+    }
+
+    private void OnTriggerExit(Collider other)
+    {
+        if (other == buyer)
+        {
+            buyer = null;
         }
     }
 }

@@ -153,7 +153,7 @@ public class JobTests : GameTest
         Do("send PlayerPrefsSaves savecolor 5", "send ColorSaves save");
         Restart();
         Do("wait 0.02");
-        using var json = JsonDocument.Parse(File.ReadAllText(Path.Combine(Application.dataPath, "save.txt")));
+        using var json = JsonDocument.Parse(File.ReadAllText(Path.Combine(Application.persistentDataPath, "save.txt")));
         var colors = json.RootElement.GetProperty("colors").EnumerateArray().Select(c => c.GetBoolean()).ToArray();
         Assert.Equal(117, colors.Length);
         Assert.Equal(new[] { 5 }, Enumerable.Range(0, 117).Where(i => colors[i]));
@@ -508,6 +508,9 @@ public class JobTests : GameTest
         Assert.False(Active("DialogLoggedIn") || Active("Leaderboard"));
         Assert.False(Active("ScrollContent/Player (1)"));
         Assert.False(FB.IsLoggedIn);
+        Do("send FacebookManager ShareWithFacebook", "wait 1.1");
+        Assert.True(Logged("Can not share with Facebook without login."));
+        Assert.Equal(0, Get<LootCoins>("LootCoins").FINALLoot_Coins);
     }
 
     [Fact]

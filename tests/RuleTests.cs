@@ -126,7 +126,7 @@ public class RuleTests : GameTest
     public void ColoursShowExactlyTheirFlagsAndAllReload()
     {
         var saves = Get<PlayerPrefsSaves>("PlayerPrefsSaves");
-        Do("wait 0.02", "send PlayerPrefsSaves savecolor 3", "send PlayerPrefsSaves savecolor 100", "send PlayerPrefsSaves savecolor 115", "wait 0.02");
+        Do("wait 0.02", "send PlayerPrefsSaves savecolor 3", "send PlayerPrefsSaves savecolor 100", "send PlayerPrefsSaves savecolor 115", "send PlayerPrefsSaves savecolor 116", "wait 0.02");
         Assert.True(Active("Color3") && Active("Color100") && Active("Color115"));
         saves.colors[3] = false;
         Do("wait 0.02");
@@ -136,6 +136,7 @@ public class RuleTests : GameTest
         Restart();
         Do("wait 0.02");
         saves = Get<PlayerPrefsSaves>("PlayerPrefsSaves");
+        Assert.True(saves.colors[116]);
         saves.colors = new bool[117];
         Get<Loadsaving>("ColorSaves").load();
         Assert.Equal(new[] { 100, 115 }, Enumerable.Range(0, 117).Where(i => saves.colors[i]));

@@ -141,6 +141,8 @@ namespace UnityEngine
             Advance(routine);
         }
 
+        internal static void StopCoroutine(IEnumerator body) => routines.RemoveAll(r => r.body == body);
+
         static void Advance(Routine routine)
         {
             bool more = false;

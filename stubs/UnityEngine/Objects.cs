@@ -111,7 +111,7 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
     }
 
-    public class Coroutine { }
+    public class Coroutine { internal IEnumerator body; }
 
     public class MonoBehaviour : Behaviour
     {
@@ -120,8 +120,10 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             Engine.StartCoroutine(this, routine);
-            return new Coroutine();
+            return new Coroutine { body = routine };
         }
+
+        public void StopCoroutine(Coroutine routine) => Engine.StopCoroutine(routine.body);
 
         public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Engine.Method(GetType(), methodName, 0).Invoke(this, null));
 

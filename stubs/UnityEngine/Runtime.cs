@@ -34,7 +34,7 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static Dictionary<string, int> values;
-        static string FilePath => Path.Combine(Application.dataPath, "PlayerPrefs.json");
+        static string FilePath => Path.Combine(Application.persistentDataPath, "PlayerPrefs.json");
 
         static Dictionary<string, int> Values()
         {
@@ -77,7 +77,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static string dataPath { get; set; } = ".";
+        public static string persistentDataPath { get; set; } = ".";
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static bool runInBackground { get; set; } = true;
     }
