@@ -20,6 +20,6 @@ public class spawns : MonoBehaviour
 
     void SpawnBall()
     {
-        GameObject enemy = Instantiate (ball);
+        Instantiate (ball);
     }
 }

@@ -37,47 +37,47 @@ public class weaponsrespawn : MonoBehaviour
     /// </summary>
     public void spawnWP1()
     {
-        GameObject g = Instantiate(WP1);
+        Instantiate(WP1);
     }
    public void spawnWP2()
     {
-        GameObject g = Instantiate(WP2);
+        Instantiate(WP2);
     }
     public void spawnWP3()
     {
-        GameObject g = Instantiate(WP3);
+        Instantiate(WP3);
     }
     public void spawnWP4()
     {
-        GameObject g = Instantiate(WP4);
+        Instantiate(WP4);
     }
     public void spawnWP5()
     {
-        GameObject g = Instantiate(WP5);
+        Instantiate(WP5);
     }
     public void spawnWP6()
     {
-        GameObject g = Instantiate(WP6);
+        Instantiate(WP6);
     }
     public void spawnWP7()
     {
-        GameObject g = Instantiate(WP7);
+        Instantiate(WP7);
     }
     public void spawnWP8()
     {
-        GameObject g = Instantiate(WP8);
+        Instantiate(WP8);
     }
     public void spawnWP9()
     {
-        GameObject g = Instantiate(WP9);
+        Instantiate(WP9);
     }
     public void spawnWP10()
     {
-        GameObject g = Instantiate(WP10);
+        Instantiate(WP10);
     }
     public void spawnWP11()
     {
-        GameObject g = Instantiate(WP11);
+        Instantiate(WP11);
     }
 
 }
