@@ -615,7 +615,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
             yield return new UnityEngine.WaitForSeconds(1f);
             LootCoins LootCoins = Lootcoins.GetComponent<LootCoins>();
             // Adds 1000 coins: a total of 250 becomes 1250.
-            LootCoins.FINALLoot_Coins = LootCoins.FINALLoot_Coins = LootCoins.FINALLoot_Coins + 1000;
+            LootCoins.FINALLoot_Coins = LootCoins.FINALLoot_Coins + 1000;
             LootCoins.updateCoinsText();
             // Save flushes both the coin total and the "rewarded" flag set above.
             PlayerPrefs.SetInt("FINALLoot_Coins", LootCoins.FINALLoot_Coins);
