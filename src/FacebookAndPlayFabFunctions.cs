@@ -191,9 +191,8 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
         // Both Graph requests are asynchronous; ProfileName stays null until DisplayUsername runs.
         FB.API("/me?fields=first_name", HttpMethod.GET, DisplayUsername);
 
-        Image FimageAvatar = DialogProfilePic.GetComponent<Image>();
         // Captured so the picture callback can set the sprite when it arrives.
-        Image MyPicAvatar = FimageAvatar.GetComponent<Image>();
+        Image MyPicAvatar = DialogProfilePic.GetComponent<Image>();
 
         FB.API("/me/picture?type=square&height=100&width=100", HttpMethod.GET, (IGraphResult picResult) =>
         {
@@ -242,8 +241,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
             // method again once the name is set.
             if (ProfileName != null)
             {
-                Text UserMsg = DialogUsername.GetComponent<Text>();
-                UserMsg.text = wellcomeMessage + " " + ProfileName;
+                DialogUsername.text = wellcomeMessage + " " + ProfileName;
             }
             else
                 StartCoroutine("WaitForProfileName");
@@ -496,9 +494,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour {
                     userLine.transform.Find("FriendName").GetComponent<Text>().text = Fname;
                     userLine.transform.Find("FriendScore").GetComponent<Text>().text = "" + leaderBoardLine.StatValue;
 
-                    Image FimageAvatar = userLine.transform.Find("FriendAvatar").GetComponent<Image>();
-
-                    Image FUserAvatar = FimageAvatar.GetComponent<Image>();
+                    Image FUserAvatar = userLine.transform.Find("FriendAvatar").GetComponent<Image>();
 
                     FB.API(userFacebookId + "/picture?type=square&width=100&height=100", HttpMethod.GET, (IGraphResult picResult) =>
                     {
