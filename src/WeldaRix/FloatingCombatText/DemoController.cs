@@ -37,15 +37,14 @@ namespace WeldaRix.FloatingCombatText
 		{
 			// The integer Range excludes its maximum, so damage is 13 to 20, and a critical hit
 			// doubles it to 26 to 40.
-			int Damage = UnityEngine.Random.Range(13, 21);
-			return Damage;
+			return UnityEngine.Random.Range(13, 21);
 		}
 
 		private void OnMouseOver () 
 		{
 			int Damage = RollDamage();
 			// The integer roll is 1 to 99, so 15 of the 99 values count as a critical hit.
-			bool IsCrit = UnityEngine.Random.Range(1, 100) <= ((float)15);
+			bool IsCrit = UnityEngine.Random.Range(1, 100) <= 15;
 
 			if (Input.GetMouseButtonDown (0))
 			{
