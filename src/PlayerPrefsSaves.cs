@@ -959,7 +959,7 @@ public class PlayerPrefsSaves : MonoBehaviour
             {
                 StopCoroutine(rewardRoutine);
             }
-            rewardRoutine = StartCoroutine(TemporarilyDeactivate(3.0f));
+            rewardRoutine = StartCoroutine(TemporarilyActivate(3.0f));
             LootCoins savecoinscript = Lootcoins.GetComponent<LootCoins>();
             savecoinscript.FINALLoot_Coins = savecoinscript.FINALLoot_Coins + 50;
             PlayerPrefs.SetInt("FINALLoot_Coins", savecoinscript.FINALLoot_Coins);
@@ -969,7 +969,7 @@ public class PlayerPrefsSaves : MonoBehaviour
         }
     }
 
-        IEnumerator TemporarilyDeactivate(float duration)
+        IEnumerator TemporarilyActivate(float duration)
         {
             Rewardlogo.SetActive(true);
             yield return new WaitForSeconds(duration);
